@@ -1,0 +1,5 @@
+public enum WorldType { Forest, Desert }
+
+public class Overlord {
+  public static WorldType type;
+}
