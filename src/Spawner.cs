@@ -11,7 +11,7 @@ public class Spawner : MonoBehaviour {
         for (int z = 0; z < chunksZ; z++)
           new Chunk(this, new Vector3(x, y, z));
     TreeSpawner.world = this;
-    TreeSpawner.Do();
+    TreeSpawner.Spawn();
   }
 
   public Block GetBlock (int x, int y, int z) {

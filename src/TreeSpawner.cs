@@ -16,7 +16,7 @@ public class TreeSpawner : MonoBehaviour {
 
   void Awake() { treeProfiles = TheTreeProfiles; }
 
-  public static void Do() {
+  public static void Spawn() {
     // Overlord.type is cast to an index, so treeProfiles needs an entry for every value; Awake
     // must have run first.
     TreeProfile t = treeProfiles[(int)Overlord.type];
